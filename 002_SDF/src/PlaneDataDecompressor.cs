@@ -71,6 +71,27 @@ namespace SDF
             return retArray;
         }
 
+        public static float[,,] ParseFloat2PlaneDeinterleaved(byte[] data, int offset, uint width, uint height)
+        {
+            CheckPlaneBounds(data, offset, width, height, 8);
+            float[,,] retArray = new float[height, width, 2]; //[y, x, c] or [row,col,channel]
+            var planeSize = (int)(width * height);
+
+            var xPlaneOffset = 0;
+            var yPlaneOffset = offset + (planeSize * 4);
+
+            for (var y = 0; y < height; y++)
+            {
+                for (var x = 0; x < width; x++)
+                {
+                    retArray[y, x, 0] = BitConverter.ToSingle(data, offset + xPlaneOffset * 4);
+                    retArray[y, x, 1] = BitConverter.ToSingle(data, yPlaneOffset + xPlaneOffset * 4);
+                    xPlaneOffset++;
+                }
+            }
+            return retArray;
+        }
+
         public static float[,,] ParseFloat3Plane(byte[] data, int offset, uint width, uint height, uint[] compParams, uint compressionId)
         {
             switch (compressionId)

@@ -25,6 +25,28 @@ namespace PrivaNex
 
         public LightingAnalysisInfo() {}
     }
+
+    /// <summary>
+    /// Ties one floor, by its level id, to the job id it was submitted under.
+    /// </summary>
+    [Serializable]
+    public class FloorJobMap
+    {
+        public FloorJobMap()
+        {
+            levelId = "";
+            jobId = "";
+        }
+        public string LevelId
+            { get { return levelId; } set { levelId = value; } }
+        public string JobId
+            { get { return jobId; } set { jobId = value; } }
+
+        #region Class Variables
+        private string levelId;
+        private string jobId;
+        #endregion
+    }
     #region [ Lighting Analysis Output Results ]
 
     /// <summary>

@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 using System.Threading;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using ImageUtil;
+using tinyEXRLib = ImageUtil.tinyEXRLib;
 using System.Runtime.Serialization.Json;
 
 namespace EXR
