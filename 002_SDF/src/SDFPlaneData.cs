@@ -49,6 +49,7 @@ namespace SDF
     {
         public SDFPlaneDataFloat(SDFFile data, SDFPlaneEntry entry, uint width, uint height)
         {
+            Entry = entry;
             var start = data.Header.BeginPointer + entry.Offset;
             var floatSize = 4;
             var rowSize = width * floatSize;
