@@ -489,11 +489,11 @@ namespace EXR
 					if (camera.ContainsKey(JSON_SENSOR_KEY))
 					{
 						var sensor = (Dictionary<string, object>)camera[JSON_SENSOR_KEY];
-						// OfType keeps only decimal items, so coordinates parsed as other numeric
-						// types are dropped and a point may come out short.
-						var pointTL = (sensor[JSON_POINTTL_KEY] as List<object>).OfType<decimal>().ToList();
-						var pointBL = (sensor[JSON_POINTBL_KEY] as List<object>).OfType<decimal>().ToList();
-						var pointBR = (sensor[JSON_POINTBR_KEY] as List<object>).OfType<decimal>().ToList();
+						// Json.NET leaves coordinates as long or double, so each is converted to
+						// decimal.
+						var pointTL = (sensor[JSON_POINTTL_KEY] as List<object>).Select(Convert.ToDecimal).ToList();
+						var pointBL = (sensor[JSON_POINTBL_KEY] as List<object>).Select(Convert.ToDecimal).ToList();
+						var pointBR = (sensor[JSON_POINTBR_KEY] as List<object>).Select(Convert.ToDecimal).ToList();
 
 						sensors = new List<List<decimal>>() { pointTL, pointBL, pointBR };
 					}
@@ -649,6 +649,18 @@ namespace EXR
 
 		public static float[] ImportPlane(EXRFile exrFile, string key)
 		{
+			// The key is the plane type followed by the frame index, for example "result0".
+			foreach (var frame in exrFile.Planes.Values)
+			{
+				foreach (var entry in frame.Values)
+				{
+					if (entry.PlaneType + entry.Id.ToString() == key)
+					{
+						return entry.FileData;
+					}
+				}
+			}
+
 			return new float[0];
 		}
 	}
