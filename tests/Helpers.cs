@@ -15,6 +15,9 @@ namespace Tests
 {
     internal static class TestEnv
     {
+        // All test folders sit under one temp folder, removed when the run ends.
+        private static readonly string Root = Path.Combine(Path.GetTempPath(), "lat-" + Guid.NewGuid().ToString("N"));
+
         // Points HOME at a temp folder with a Documents folder, where the default save folder goes.
         [ModuleInitializer]
         internal static void PointHomeAtTemp()
@@ -22,11 +25,12 @@ namespace Tests
             string home = NewDir();
             Directory.CreateDirectory(Path.Combine(home, "Documents"));
             Environment.SetEnvironmentVariable("HOME", home);
+            AppDomain.CurrentDomain.ProcessExit += (sender, e) => Directory.Delete(Root, true);
         }
 
         internal static string NewDir()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "lat-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Root, Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             return dir;
         }
