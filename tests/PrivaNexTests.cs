@@ -47,6 +47,8 @@ namespace Tests
             Assert.Equal(("Office", false, 55.0), (readLevel.Rooms[0].Name, readLevel.Rooms[0].IncludeInDaylighting, readLevel.Rooms[0].Results[0].Value));
             Result value = readLevel.PointResults[0].Values[0];
             Assert.Equal(("r1", "Illuminance", "lux", 512.5), (readLevel.PointResults[0].Location.RoomId, value.Name, value.Unit, value.Value));
+            PtCartesianPoint location = readLevel.PointResults[0].Location.CartesianPoint;
+            Assert.Equal((1.0, 2.0, 3.0), (location.X, location.Y, location.Z));
         }
     }
 }

@@ -706,6 +706,8 @@ namespace PrivaNex
 
         public string RoomId 
             { get { return roomId; } set { roomId = value; } }
+        public PtCartesianPoint CartesianPoint
+            { get { return ptCartesianPoint; } set { ptCartesianPoint = value; } }
 
             #region Class Variables
         private string roomId;
