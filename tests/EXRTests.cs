@@ -129,6 +129,11 @@ namespace Tests
             EXR.Importer.GetLocalCopyOfExrFile(server.Url + "pos0.exr", saveDir, "pos.exr");
             Assert.Equal(File.ReadAllBytes(Path.Combine(served, "pos0.exr")), File.ReadAllBytes(Path.Combine(saveDir, "pos.exr")));
             Assert.Equal(3, server.Requests);
+
+            // A plane with no URL and a file the server lacks fail every attempt: nothing is kept.
+            string[] failed = await Task.WhenAll(manager.GetLocalCopyOfExrFile("", saveDir, "result0", "job3"), manager.GetLocalCopyOfExrFile(server.Url + "none.exr", saveDir, "result1", "job3"));
+            Assert.Equal(new[] { "", "" }, failed);
+            Assert.Empty(Directory.GetFiles(saveDir, "job3_*"));
         }
 
         [Fact]

@@ -87,9 +87,10 @@ namespace EXR
             //Attempt to download with a retry policy
             for (int retry = 1; retry <= MAX_NUM_RETRIES; retry++)
             {
+                string serverAddress = "";
                 try
                 {
-                    string serverAddress = GetHostAddress(remoteUrl);
+                    serverAddress = GetHostAddress(remoteUrl);
                     // The shared client is replaced only when the resolved host address changes
                     // and one was already recorded, so the first download keeps the initial
                     // client.
@@ -111,7 +112,7 @@ namespace EXR
                 {
                     Console.WriteLine("Error downloading data for url " + remoteUrl);
                     Console.WriteLine("Error message: " + ex);
-                    Console.WriteLine("Server IP: " + GetHostAddress(remoteUrl));
+                    Console.WriteLine("Server IP: " + serverAddress);
                 }
 
                 //Wait a little longer between attempts.  Use exponential back-off
@@ -126,7 +127,7 @@ namespace EXR
 
         /// <summary>
         /// Downloads to the folder unless a file for that job or user name already exists there,
-        /// and returns the local path.
+        /// and returns the local path, or an empty string when the download failed.
         /// </summary>
         public async Task<string> GetLocalCopyOfExrFile(string remoteUrl, string userPath = "", string fileKey = "", string jobId = "", string userName="")
         {
@@ -161,7 +162,11 @@ namespace EXR
             {                
                 byte[] exrBuffer = new byte[] { };
                 exrBuffer = await DownloadData(remoteUrl, exrBuffer).ConfigureAwait(false);
-                // If every download attempt failed, this writes a zero-length file.
+                // If every download attempt failed, no file is written and no path is returned.
+                if (exrBuffer.Length == 0)
+                {
+                    return string.Empty;
+                }
                 File.WriteAllBytes(localFile, exrBuffer);
             }
 

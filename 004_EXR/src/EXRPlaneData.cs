@@ -1,3 +1,4 @@
+using System.IO;
 using ImageUtil.tinyEXRLib;
 using SDF;
 namespace EXR
@@ -43,13 +44,15 @@ namespace EXR
         }
 
         /// <summary>
-        /// Loads the whole image on each call to read one pixel's first three channels; the load
-        /// result is not checked.
+        /// Loads the whole image on each call to read one pixel's first three channels, and throws
+        /// an IOException when the image cannot be loaded.
         /// </summary>
         public static float[] GetAt(string exrfileLcl, int px, int py)
         {
             ImageUtil.tinyEXRLib.EXRLoader e = new EXRLoader();
             bool b = e.loadImage(exrfileLcl);
+            if (!b)
+                throw new IOException("Could not load EXR image " + exrfileLcl);
 
             int width = e.width();
             int height = e.height();

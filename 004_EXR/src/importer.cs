@@ -533,9 +533,10 @@ namespace EXR
 				}
 
 				// Relies on the reader's default encoding detection, which falls back to UTF-8.
-				StreamReader sr = new StreamReader(json);
-
-				json = sr.ReadToEnd();
+				using (StreamReader sr = new StreamReader(json))
+				{
+					json = sr.ReadToEnd();
+				}
 			}
 
 			// Return the JSON data resulting from either a response or a file with JSON data.
