@@ -22,15 +22,14 @@ namespace SDF
             return new SDFFile(header, planeEntryDict, fileData);
         }
 
-        public static SDFHeader ReadHeaderFromStart(byte[] headerString)
+        public static SDFHeader ReadHeaderFromStart(byte[] fileData)
         {
-            string ver1 = System.Text.Encoding.ASCII.GetString(headerString, 0, 3);
-            string version = ver1 + System.Text.Encoding.ASCII.GetString(headerString, 3, 4);
-            var numPlanes = BitConverter.ToUInt32(headerString, 8);
-            var maxPlanes = BitConverter.ToUInt32(headerString, 12);
-            var metadataPointer = BitConverter.ToUInt64(headerString, 16);
-            var beginPointer = BitConverter.ToUInt64(headerString, 24);
-            var nextPointer = BitConverter.ToUInt64(headerString, 32);
+            string version = System.Text.Encoding.ASCII.GetString(fileData, 0, 3) + System.Text.Encoding.ASCII.GetString(fileData, 3, 4);
+            var numPlanes = BitConverter.ToUInt32(fileData, 8);
+            var maxPlanes = BitConverter.ToUInt32(fileData, 12);
+            var metadataPointer = BitConverter.ToUInt64(fileData, 16);
+            var beginPointer = BitConverter.ToUInt64(fileData, 24);
+            var nextPointer = BitConverter.ToUInt64(fileData, 32);
 
             return new SDFHeader
             {
@@ -43,9 +42,9 @@ namespace SDF
             };
         }
 
-        public static List<SDFPlaneEntry> ReadPlaneEntries(byte[] fullString, uint numPlanes)
+        public static List<SDFPlaneEntry> ReadPlaneEntries(byte[] fileData, uint numPlanes)
         {
-            if (numPlanes > 0 && (long)SDFHeader.TotalSize + (long)SDFPlaneEntry.TotalSize * numPlanes > fullString.Length)
+            if (numPlanes > 0 && SDFHeader.TotalSize + SDFPlaneEntry.TotalSize * numPlanes > fileData.Length)
             {
                 throw new ArgumentOutOfRangeException(nameof(numPlanes));
             }
@@ -54,23 +53,23 @@ namespace SDF
             var addresses = Enumerable.Range(0, (int)numPlanes)
                 .Select(x => SDFHeader.TotalSize + SDFPlaneEntry.TotalSize * x); //addresses of each struct;
 
-            return addresses.Select(x => ReadPlaneEntry(fullString, x))
+            return addresses.Select(x => ReadPlaneEntry(fileData, x))
                             .ToList();
         }
 
-        public static SDFPlaneEntry ReadPlaneEntry(byte[] fullString, int offset)
+        public static SDFPlaneEntry ReadPlaneEntry(byte[] fileData, int offset)
         {
-            var id = BitConverter.ToUInt64(fullString, offset);
-            var runtimeState = BitConverter.ToUInt16(fullString, offset + 8);
-            var planeTypeId = BitConverter.ToUInt16(fullString, offset + 10);
-            var compressionId = BitConverter.ToUInt32(fullString, offset + 12);
-            var offsetRel = BitConverter.ToUInt64(fullString, offset + 16);
-            var bufferSize = BitConverter.ToUInt64(fullString, offset + 24);
-            var burtleHash = BitConverter.ToUInt64(fullString, offset + 32);
-            var compParam1 = BitConverter.ToUInt32(fullString, offset + 40);
-            var compParam2 = BitConverter.ToUInt32(fullString, offset + 44);
-            var compParam3 = BitConverter.ToUInt32(fullString, offset + 48);
-            var compParam4 = BitConverter.ToUInt32(fullString, offset + 52);
+            var id = BitConverter.ToUInt64(fileData, offset);
+            var runtimeState = BitConverter.ToUInt16(fileData, offset + 8);
+            var planeTypeId = BitConverter.ToUInt16(fileData, offset + 10);
+            var compressionId = BitConverter.ToUInt32(fileData, offset + 12);
+            var offsetRel = BitConverter.ToUInt64(fileData, offset + 16);
+            var bufferSize = BitConverter.ToUInt64(fileData, offset + 24);
+            var burtleHash = BitConverter.ToUInt64(fileData, offset + 32);
+            var compParam1 = BitConverter.ToUInt32(fileData, offset + 40);
+            var compParam2 = BitConverter.ToUInt32(fileData, offset + 44);
+            var compParam3 = BitConverter.ToUInt32(fileData, offset + 48);
+            var compParam4 = BitConverter.ToUInt32(fileData, offset + 52);
             var compParams = new uint[] { compParam1, compParam2, compParam3, compParam4 };
 
             return new SDFPlaneEntry()

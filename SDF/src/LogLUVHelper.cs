@@ -25,12 +25,11 @@ namespace SDF
         public float[] ToRgb(ushort loglum, byte u, byte v)
         {
             float r, g, b;
-            uint one = 1;
-            var y = loglum & ~(one << YShift);
+            var y = loglum & ~(1u << YShift);
             if (y != 0)
             {
                 r = (float)Math.Pow(2, (0.5f + y) * YRcpScale - YBias);
-                if ((loglum & (one << YShift)) != 0)
+                if ((loglum & (1u << YShift)) != 0)
                 {
                     r = -r;
                 }

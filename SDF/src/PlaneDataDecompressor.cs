@@ -53,14 +53,13 @@ namespace SDF
         {
             CheckPlaneBounds(data, offset, width, height, 8);
             float[,,] retArray = new float[height, width, 2]; //[y, x, c] or [row,col,channel]
-            var start = offset;
             var floatSize = 4;
             var xyPairSize = 2 * floatSize;
 
             var rowSize = width * xyPairSize;
             for (var y = 0; y < height; y++)
             {
-                var rowOffset = start + y * rowSize;
+                var rowOffset = offset + y * rowSize;
                 for (var x = 0; x < width; x++)
                 {
                     var colOffset = rowOffset + x * xyPairSize;
@@ -111,7 +110,6 @@ namespace SDF
         {
             CheckPlaneBounds(data, offset, width, height, 12);
             var retArray = new float[height, width, 3]; //[y, x, c] or [row,col,channel]
-            var start = offset;
 
             var floatSize = 4;
             var xyzTriplet = 3 * floatSize;
@@ -119,7 +117,7 @@ namespace SDF
             var rowSize = width * xyzTriplet;
             for (var y = 0; y < height; y++)
             {
-                var rowOffset = start + y * rowSize;
+                var rowOffset = offset + y * rowSize;
                 for (var x = 0; x < width; x++)
                 {
                     var colOffset = rowOffset + x * xyzTriplet;
@@ -194,14 +192,13 @@ namespace SDF
         {
             CheckPlaneBounds(data, offset, width, height, 3);
             var retArray = new byte[height, width, 3]; //[y, x, c] or [row,col,channel]
-            var start = offset;
 
             var triplet = 3;
 
             var rowSize = width * triplet;
             for (var y = 0; y < height; y++)
             {
-                var rowOffset = start + y * rowSize;
+                var rowOffset = offset + y * rowSize;
                 for (var x = 0; x < width; x++)
                 {
                     var colOffset = rowOffset + x * triplet;
@@ -218,13 +215,12 @@ namespace SDF
             CheckPlaneBounds(data, offset, width, height, 4);
             // Case 0: Uncompressed
             int[,] retArray = new int[height, width]; //index it as [y, x] or [row,col]
-            var start = offset;
             var intSize = 4;
 
             var rowSize = width * intSize;
             for (var y = 0; y < height; y++)
             {
-                var rowOffset = start + y * rowSize;
+                var rowOffset = offset + y * rowSize;
                 for (var x = 0; x < width; x++)
                 {
                     var colOffset = rowOffset + x * intSize;
