@@ -72,8 +72,7 @@ namespace EXR
             }
             else
             {
-                byte[] tmpBuffer = await DownloadData(remoteUrl, exrBuffer).ConfigureAwait(false);
-                exrBuffer = tmpBuffer;
+                exrBuffer = await DownloadData(remoteUrl, exrBuffer).ConfigureAwait(false);
             }
 
             return exrBuffer;
@@ -174,18 +173,18 @@ namespace EXR
         }
         public static bool DeleteLocalCopyOfExrFile(string filePath)
         {
-            bool b=false;
+            bool deleted=false;
 
             // Returns true only when a file existed and was deleted; Delete can still throw, for
             // example if the file is open.
             if (File.Exists(filePath))
             {
-                b = true;
+                deleted = true;
 
                 File.Delete(filePath);
             }
                         
-            return b;
+            return deleted;
         }
 
         ///Returns LA files location

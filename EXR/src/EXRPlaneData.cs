@@ -49,15 +49,14 @@ namespace EXR
         /// </summary>
         public static float[] GetAt(string exrfileLcl, int px, int py)
         {
-            ImageUtil.tinyEXRLib.EXRLoader e = new EXRLoader();
-            bool b = e.loadImage(exrfileLcl);
-            if (!b)
+            EXRLoader loader = new EXRLoader();
+            if (!loader.loadImage(exrfileLcl))
                 throw new IOException("Could not load EXR image " + exrfileLcl);
 
-            int width = e.width();
-            int height = e.height();
-            int channels = e.channels();
-            float[] exrData = e.imageBuffer();
+            int width = loader.width();
+            int height = loader.height();
+            int channels = loader.channels();
+            float[] exrData = loader.imageBuffer();
 
             float[] val = new float[3];
             val[0]= exrData[channels * (py * width + px)];

@@ -102,9 +102,7 @@ namespace EXR
 			if (_saveLocalExr)
 			{
 				swDataRead.Start();
-				Task task;
-				task = GetLocalCopyOfExrFilesAsync(rendering, exrHeader.JobId);
-				task.GetAwaiter().GetResult();
+				GetLocalCopyOfExrFilesAsync(rendering, exrHeader.JobId).GetAwaiter().GetResult();
 				swDataRead.Stop();
 				durRead = swDataRead.ElapsedMilliseconds;
 
@@ -150,7 +148,7 @@ namespace EXR
 			exrHeader.NumSensors = (uint)(Sensors.Count > 0 ? Sensors.Count : 0);
 			// NumPlanes counts frames, not image planes, so a frame with both position and result
 			// still adds one.
-			exrHeader.NumPlanes = (uint)(frames.Any() ? frames.Count() : 0); ;
+			exrHeader.NumPlanes = (uint)(frames.Any() ? frames.Count() : 0);
 			exrHeader.JobId = requestInfo.ContainsKey("JobID") ? (string)requestInfo["JobID"] : "";
 			exrHeader.Status = requestInfo.ContainsKey("JobStatus") ? (string)requestInfo["JobStatus"] : "Unknown";
 			exrHeader.ETA = requestInfo.ContainsKey("ETA") ? Convert.ToDouble(requestInfo["ETA"]) : -1;
@@ -406,18 +404,14 @@ namespace EXR
 
 				if (imagePlanes.ContainsKey(POSITION_KEY))
 				{
-					EXRPlaneEntry eXRPlaneEntry = new EXRPlaneEntry { Status = status, Progress = progress, Sensors = sensors, Id = frameIndex, PlaneType = POSITION_KEY };
-					var planeEntry = await ReadPlaneEntry(imagePlanes, eXRPlaneEntry, jobId).ConfigureAwait(false);
-					eXRPlaneEntry = planeEntry;
-					planes.Add(eXRPlaneEntry);
+					EXRPlaneEntry planeEntry = new EXRPlaneEntry { Status = status, Progress = progress, Sensors = sensors, Id = frameIndex, PlaneType = POSITION_KEY };
+					planes.Add(await ReadPlaneEntry(imagePlanes, planeEntry, jobId).ConfigureAwait(false));
 				}
 
 				if (imagePlanes.ContainsKey(COLOR_KEY))
 				{
-					EXRPlaneEntry eXRPlaneEntry = new EXRPlaneEntry { Status = status, Progress = progress, Sensors = sensors, Id = frameIndex, PlaneType = COLOR_KEY };
-					var planeEntry = await ReadPlaneEntry(imagePlanes, eXRPlaneEntry, jobId).ConfigureAwait(false);
-					eXRPlaneEntry = planeEntry;
-					planes.Add(eXRPlaneEntry);
+					EXRPlaneEntry planeEntry = new EXRPlaneEntry { Status = status, Progress = progress, Sensors = sensors, Id = frameIndex, PlaneType = COLOR_KEY };
+					planes.Add(await ReadPlaneEntry(imagePlanes, planeEntry, jobId).ConfigureAwait(false));
 				}
 			}
 
@@ -426,9 +420,7 @@ namespace EXR
 
 		public static async Task<EXRPlaneEntry> ReadPlaneEntry(Dictionary<string, object> imagePlanes, EXRPlaneEntry entry, string jobId)
 		{
-			string planeKey = "";
-
-			planeKey = entry.PlaneType + entry.Id.ToString();
+			string planeKey = entry.PlaneType + entry.Id.ToString();
 
 			var plane = (Dictionary<string, object>)imagePlanes[entry.PlaneType];
 			var file = (Dictionary<string, object>)plane[JSON_FILE_KEY];
@@ -576,8 +568,7 @@ namespace EXR
 		public static object ParseItem(ICollection<KeyValuePair<string, object>> kvp, string key)
 		{
 			// First throws when the key is missing instead of returning null.
-			object? foundValue = kvp.Where(x => x.Key == key).Select(x => x.Value).First();
-			return foundValue;
+			return kvp.Where(x => x.Key == key).Select(x => x.Value).First();
 		}
 
 		public static void resolveEntry(Dictionary<string, object> dic, string SupKey)
